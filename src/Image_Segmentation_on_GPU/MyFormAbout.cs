@@ -327,6 +327,10 @@ namespace Image_Segmentation_on_GPU
 			}
 		}
 		
+		private void MyFormAbout_Load(System.Object sender, System.EventArgs e)
+		{
+		}
+		
 		/// <summary>
 		/// Components may be null when the designer created nothing that needs it.
 		/// </summary>
