@@ -126,6 +126,13 @@ public class DialogTests
             for (int i = 0; i < 8; i++)
                 Assert.Equal(values.Skip(32 * i).Take(32).Sum(), points[i].Y);
             Assert.Equal("Number of Bars: 8", Find<Label>(form, "label_trackbar_bar_count").Text);
+
+            // A count that does not divide 256 still counts every input bin once.
+            Find<TrackBar>(form, "trackBar1").Value = 100;
+            Assert.Equal(100, points.Count);
+            Assert.Equal(values.Sum(), points.Sum(point => point.Y));
+            Assert.Equal(values[0] + values[1], points[0].Y);
+            Assert.Equal(values[2] + values[3] + values[4], points[1].Y);
             form.Close();
         }
     }

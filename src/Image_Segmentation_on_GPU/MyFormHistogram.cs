@@ -239,8 +239,8 @@ namespace Image_Segmentation_on_GPU
 		}
 		
 		/// <summary>
-		/// Rebuilds the chart with count bars by summing 256/count adjacent input bins per bar. For
-		/// example, at 128 bars bar i holds Values[2i] + Values[2i+1].
+		/// Rebuilds the chart with count bars by summing about 256/count adjacent input bins per bar.
+		/// For example, at 128 bars bar i holds Values[2i] + Values[2i+1].
 		/// </summary>
 		private void trackBar1_ValueChanged(object sender, System.EventArgs e)
 		{
@@ -260,11 +260,11 @@ namespace Image_Segmentation_on_GPU
 			this.reducedValues = new double[count];
 			loopCount0 = 0;
 			if (0<count) {
-				// Integer division gives the number of input bins per bar. For 128 bars this is 2,
-				// and for 8 bars it is 32.
-				residue = Convert.ToInt32(256/count);
 				mul = 0;
 				do {
+					// Integer division gives the number of input bins for this bar. For 128 bars
+					// this is 2, for 8 bars it is 32, and for 100 bars it is 2 or 3.
+					residue = Convert.ToInt32(((mul+256)/(count))-((mul)/(count)));
 					suma = 0.0;
 					loopCount1 = 0;
 					if (0<residue) {

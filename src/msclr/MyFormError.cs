@@ -114,6 +114,7 @@ namespace msclr
                 if (_ip != IntPtr.Zero)
                 {
                     System.Runtime.InteropServices.Marshal.FreeHGlobal(_ip);
+                    _ip = IntPtr.Zero;
 
                 }
             }
