@@ -25,7 +25,7 @@ namespace msclr
                 _clean_up_list = new LinkedList<Object>();
             }
 
-            private unsafe void _clean_up()
+            private void _clean_up()
             {
                 foreach (Object _item in _clean_up_list)
                 {
@@ -39,15 +39,15 @@ namespace msclr
                 }
             }
 
-            protected virtual unsafe void Dispose([MarshalAs(UnmanagedType.U1)] bool A_0)
+            protected virtual void Dispose(bool disposing)
             {
-                if (A_0 == true)
+                if (disposing)
                 {
                     this._clean_up();
                 }
             }
 
-            public unsafe void Dispose()
+            public void Dispose()
             {
                 this.Dispose(true);
                 GC.SuppressFinalize(this);
@@ -59,20 +59,20 @@ namespace msclr
             unsafe sbyte* _ptr;
             private unsafe void free()
             {
-                Module1.free(_ptr);
+                NativeMethods.free(_ptr);
             }
 
             unsafe private void _finalize()
             {
-                Module1.free(_ptr);
+                NativeMethods.free(_ptr);
             }
             [HandleProcessCorruptedStateExceptions]
-            protected virtual unsafe void Dispose([MarshalAs(UnmanagedType.U1)] bool A_0)
+            protected virtual unsafe void Dispose(bool disposing)
             {
-                // Both paths pass _ptr to Module1.free.
-                if (A_0 == true)
+                // Both paths pass _ptr to NativeMethods.free.
+                if (disposing)
                 {
-                    Module1.free(_ptr);
+                    NativeMethods.free(_ptr);
                 }
                 else
                 {
@@ -80,7 +80,7 @@ namespace msclr
                 }
             }
             
-            public unsafe void Dispose()
+            public void Dispose()
             {
                 this.Dispose(true);
                 GC.SuppressFinalize(this);
@@ -95,17 +95,16 @@ namespace msclr
             /// caller's slot. This handle owns that memory, so the caller's pointer is invalid once
             /// the handle is disposed.
             /// </summary>
-            public unsafe UnmanagedStringHandle(char** _to_object, String _from_object)
+            public UnmanagedStringHandle(char** _to_object, String _from_object)
             {
-                IntPtr _i_ptr = System.Runtime.InteropServices.Marshal.StringToHGlobalUni(_from_object);
-                _ip = _i_ptr;
-                *((void**)_to_object) = (void*)_ip;
+                _ip = System.Runtime.InteropServices.Marshal.StringToHGlobalUni(_from_object);
+                *_to_object = (char*)_ip;
             }
-            private unsafe void finalize()
+            private void finalize()
             {
                 free();
             }
-            private unsafe void free()
+            private void free()
             {
                 // Zero means no block is held, so there is nothing to free.
                 if (_ip != IntPtr.Zero)
@@ -116,10 +115,10 @@ namespace msclr
                 }
             }
             [HandleProcessCorruptedStateExceptions]
-            protected virtual unsafe void Dispose([MarshalAs(UnmanagedType.U1)] bool A_0)
+            protected virtual void Dispose(bool disposing)
             {
                 // Both the disposing and the finalizing paths free the same native block.
-                if (A_0 == true)
+                if (disposing)
                 {
                     this.free();
                 }
@@ -129,7 +128,7 @@ namespace msclr
                 }
             }
 
-            public unsafe void Dispose()
+            public void Dispose()
             {
                 this.Dispose(true);
                 GC.SuppressFinalize(this);

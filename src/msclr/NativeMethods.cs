@@ -7,7 +7,7 @@ namespace msclr
         /// <summary>
         /// The C runtime's free, through which NativePointerHandle releases its pointer.
         /// </summary>
-        static class Module1
+        static class NativeMethods
         {
             [DllImport("msvcrt", CallingConvention = CallingConvention.Cdecl)]
             public static extern unsafe void free(sbyte* _Block);
