@@ -2,7 +2,6 @@ using System;
 using System.ComponentModel;
 using System.Drawing;
 using System.Windows.Forms;
-using System.Runtime.InteropServices;
 using System.Runtime.ExceptionServices;
 
 namespace Image_Segmentation_on_GPU
@@ -281,9 +280,9 @@ namespace Image_Segmentation_on_GPU
         private void MyFormError_Load(object sender, EventArgs e)
         {
             Size _s = this.Size;
-            // A height of 140 equals MinimumSize and cuts the client area off above the exception
+            // The minimum height (140) cuts the client area off above the exception
             // box at y 97, so the dialog opens collapsed.
-            this.Size = new System.Drawing.Size(_s.Width, 140);
+            this.Size = new System.Drawing.Size(_s.Width, this.MinimumSize.Height);
 
             // Without an icon, the description label moves left into the space the 32x32 picture
             // box would use.
@@ -309,13 +308,13 @@ namespace Image_Segmentation_on_GPU
             {
                 this.textBox_Exception.Visible = false;
                 Size _s = this.Size;
-                this.Size = new System.Drawing.Size(_s.Width, 140);
+                this.Size = new System.Drawing.Size(_s.Width, this.MinimumSize.Height);
             }
             else
             {
                 this.textBox_Exception.Visible = true;
                 Size _s = this.Size;
-                this.Size = new System.Drawing.Size(_s.Width, 250);
+                this.Size = new System.Drawing.Size(_s.Width, this.MaximumSize.Height);
             }
         }
 
@@ -323,7 +322,7 @@ namespace Image_Segmentation_on_GPU
         /// Clean up any resources being used.
         /// </summary>
         [HandleProcessCorruptedStateExceptions]
-        protected override void Dispose([MarshalAs(UnmanagedType.U1)] bool disposing)
+        protected override void Dispose(bool disposing)
         {
             if (disposing)
             {
