@@ -233,8 +233,6 @@ namespace Image_Segmentation_on_GPU
 		/// </summary>
 		private void MyFormHistogram_Load(object sender, System.EventArgs e)
 		{
-			short bT;
-			bT = Convert.ToInt16(this.trackBar1.Value);
 			this.trackBar1.Value = 128;
 		}
 		
@@ -245,50 +243,48 @@ namespace Image_Segmentation_on_GPU
 		private void trackBar1_ValueChanged(object sender, System.EventArgs e)
 		{
 			
-			// The track bar keeps count between 8 and 256, so count - 1 below is never zero.
-			int count = Convert.ToInt16(this.trackBar1.Value);
-			int loopCount0;
-			int loopCount1;
-			int residue;
-			int mul;
-			int l0_to;
+			// The track bar keeps count between 8 and 256, so lastBar below is never zero.
+			int count = this.trackBar1.Value;
+			int bar;
+			int bin;
+			int binCount;
+			int barTimes256;
+			int lastBar;
 			double suma;
 			
-			if (this.reducedValues != null) (this.reducedValues) = null;
 			// Old points are cleared first so that bars from the previous count do not remain.
 			this.chart_histogram.Series["Histogram"].Points.Clear();
 			this.reducedValues = new double[count];
-			loopCount0 = 0;
+			bar = 0;
 			if (0<count) {
-				mul = 0;
+				barTimes256 = 0;
 				do {
 					// Integer division gives the number of input bins for this bar. For 128 bars
 					// this is 2, for 8 bars it is 32, and for 100 bars it is 2 or 3.
-					residue = Convert.ToInt32(((mul+256)/(count))-((mul)/(count)));
+					binCount = (barTimes256+256)/count-barTimes256/count;
 					suma = 0.0;
-					loopCount1 = 0;
-					if (0<residue) {
+					bin = 0;
+					if (0<binCount) {
 						do {
-							// mul/count equals loopCount0*256/count, which is the first input bin
-							// for this bar.
-							suma = Values[((mul)/(count))+loopCount1]+suma;
-							loopCount1 = loopCount1+1;
-						} while (loopCount1 != residue);
+							// barTimes256/count is the first input bin for this bar.
+							suma = Values[barTimes256/count+bin]+suma;
+							bin = bin+1;
+						} while (bin != binCount);
 					}
-					this.reducedValues[loopCount0] = suma;
-					loopCount0 = loopCount0+1;
-					mul = mul+256;
-				} while (loopCount0 != count);
+					this.reducedValues[bar] = suma;
+					bar = bar+1;
+					barTimes256 = barTimes256+256;
+				} while (bar != count);
 			}
-			loopCount0 = 0;
+			bar = 0;
 			if (0<count) {
-				l0_to = count-1;
+				lastBar = count-1;
 				do {
 					// X is spread across 0 to 1 to match the fixed axis range. The last bar lands
 					// at x = 1.
-					this.chart_histogram.Series["Histogram"].Points.AddXY(Convert.ToDouble(loopCount0)/(l0_to), this.reducedValues[loopCount0]);
-					loopCount0 = loopCount0+1;
-				} while (loopCount0 != count);
+					this.chart_histogram.Series["Histogram"].Points.AddXY(Convert.ToDouble(bar)/lastBar, this.reducedValues[bar]);
+					bar = bar+1;
+				} while (bar != count);
 			}
 			
 			this.label_trackbar_bar_count.Text = "Number of Bars: "+count;
