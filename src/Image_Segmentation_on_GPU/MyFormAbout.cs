@@ -67,7 +67,7 @@ namespace Image_Segmentation_on_GPU
 		private System.Windows.Forms.Label label1;
 		private void InitializeComponent()
 		{
-			System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager((typeof(MyFormAbout)));
+			System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(MyFormAbout));
 			this.button1 = new System.Windows.Forms.Button();
 			this.pictureBox_Logo = new System.Windows.Forms.PictureBox();
 			this.tableLayoutPanel1 = new System.Windows.Forms.TableLayoutPanel();
@@ -115,14 +115,14 @@ namespace Image_Segmentation_on_GPU
 			//tableLayoutPanel1
 			//
 			this.tableLayoutPanel1.ColumnCount = 2;
-			this.tableLayoutPanel1.ColumnStyles.Add(new System.Windows.Forms.ColumnStyle(System.Windows.Forms.SizeType.Percent, (float)(50)));
-			this.tableLayoutPanel1.ColumnStyles.Add(new System.Windows.Forms.ColumnStyle(System.Windows.Forms.SizeType.Percent, (float)(50)));
+			this.tableLayoutPanel1.ColumnStyles.Add(new System.Windows.Forms.ColumnStyle(System.Windows.Forms.SizeType.Percent, 50F));
+			this.tableLayoutPanel1.ColumnStyles.Add(new System.Windows.Forms.ColumnStyle(System.Windows.Forms.SizeType.Percent, 50F));
 			this.tableLayoutPanel1.Controls.Add(this.groupBox_About, 0, 0);
 			this.tableLayoutPanel1.Controls.Add(this.groupBox_Info, 1, 0);
 			this.tableLayoutPanel1.Location = new System.Drawing.Point(13, 102);
 			this.tableLayoutPanel1.Name = "tableLayoutPanel1";
 			this.tableLayoutPanel1.RowCount = 1;
-			this.tableLayoutPanel1.RowStyles.Add(new System.Windows.Forms.RowStyle(System.Windows.Forms.SizeType.Percent, (float)(100)));
+			this.tableLayoutPanel1.RowStyles.Add(new System.Windows.Forms.RowStyle(System.Windows.Forms.SizeType.Percent, 100F));
 			this.tableLayoutPanel1.Size = new System.Drawing.Size(459, 91);
 			this.tableLayoutPanel1.TabIndex = 2;
 			//
@@ -262,7 +262,7 @@ namespace Image_Segmentation_on_GPU
 			//MyFormAbout
 			//
 			this.AcceptButton = this.button1;
-			this.AutoScaleDimensions = new System.Drawing.SizeF((float)(6.0f), (float)(13.0f));
+			this.AutoScaleDimensions = new System.Drawing.SizeF(6.0f, 13.0f);
 			this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
 			this.CancelButton = this.button1;
 			this.ClientSize = new System.Drawing.Size(484, 234);
@@ -300,7 +300,7 @@ namespace Image_Segmentation_on_GPU
 				MyFormError errForm = new MyFormError();
 				errForm.titleText = "ERROR!";
 				errForm.descriptionText = "This website could not be opened!";
-				errForm.exceptionText = (ex.ToString());
+				errForm.exceptionText = ex.ToString();
 				errForm.Buttons = System.Windows.Forms.MessageBoxButtons.OK;
 				errForm.ShowDialog();
 				// A form shown with ShowDialog is not disposed when it closes, so it is disposed
@@ -319,7 +319,7 @@ namespace Image_Segmentation_on_GPU
 				MyFormError errForm = new MyFormError();
 				errForm.titleText = "ERROR!";
 				errForm.descriptionText = "This website could not be opened!";
-				errForm.exceptionText = (ex.ToString());
+				errForm.exceptionText = ex.ToString();
 				errForm.Buttons = System.Windows.Forms.MessageBoxButtons.OK;
 				errForm.dlgIcon = SystemIcons.Error.ToBitmap();
 				errForm.ShowDialog();
